@@ -155,7 +155,7 @@ namespace RALLEFEN.XmlModel.VALVOBEX
     /// <summary>
     /// ENS出口提报中Master下箱Items格式 41版本
     /// </summary>
-    public class ENSManifestSecurityHouseGoodsItem41
+    public partial class ENSManifestSecurityHouseGoodsItem41
     {
         /// <summary> 税则号 </summary>
         public string HSNumber { get; set; }
@@ -163,8 +163,9 @@ namespace RALLEFEN.XmlModel.VALVOBEX
         public int Package { get; set; }
 
         /// <summary>
-        /// Goods items here have no ItemNo, marking, description or containers. Package is written
-        /// as 0 when unset.
+        /// Besides these, the goods item holds ItemNo, NoOfPackage, UnitCode, Marking, Description,
+        /// Containers, HazardousDetails and Manufacturer (ENSManifestSecurityHouseGoodsItem41.cs).
+        /// Package is written as 0 when unset.
         /// </summary>
         public Unit Unit { get; set; }
 

@@ -6,16 +6,14 @@ namespace RALLEFEN.XmlModel.VALVOBEX
     /// <summary>
     /// 分单货物明细
     /// </summary>
-    public class ENSManifestSecurityHouseGoodsItem41
+    public partial class ENSManifestSecurityHouseGoodsItem41
     {
         /// <summary>
         /// ItemNo and NoOfPackage are non-nullable ints, so 0 is written when unset.
         /// </summary>
         public int ItemNo { get; set; }
-        public string HSNumber { get; set; }
         public int NoOfPackage { get; set; }
         public string UnitCode { get; set; }
-        public CDATADecimal2 GrossWeight { get; set; }
         public CDATAText Marking { get; set; }
         public CDATAText Description { get; set; }
 
@@ -26,8 +24,6 @@ namespace RALLEFEN.XmlModel.VALVOBEX
         [XmlArrayItem(ElementName = "ContainerNo", Type = typeof(ENSHouseGoodsItemContainer))]
         [XmlArray(ElementName = "Containers")]
         public ENSHouseGoodsItemContainer[] Containers { get; set; }
-
-        public string CUSCode { get; set; }
 
         [XmlArrayItem(ElementName = "HazardousDetail", Type = typeof(ENSHouseGoodsItemHazardousDetail))]
         [XmlArray(ElementName = "HazardousDetails")]

@@ -14,11 +14,11 @@ namespace RALLEFEN.XmlModel.VALVOBEX.LegacyAmsXmlModel
     /// </summary>
     [Serializable]
     [XmlRoot(IsNullable = false, ElementName = "Manifest")]
-    [System.Xml.Serialization.XmlInclude(typeof(ShippingParty))]
+    [System.Xml.Serialization.XmlInclude(typeof(ManifestSecurityShippingParty))]
     public class AmsManifestSecurity
     {
         [Required]
-        public ManifestHeader Header { get; set; }
+        public ManifestSecurityHeader Header { get; set; }
 
         [Required]
         public ManifestSecurityMaster Master { get; set; }
