@@ -30,8 +30,7 @@ namespace RALLEFEN.XmlModel.VALVOBEX
 
         public bool CheckData(out string errorMsg)
         {
-            errorMsg = string.Empty;
-            return true;
+            return DataValidator.Validate(this, out errorMsg);
         }
 
         #endregion

@@ -27,14 +27,9 @@ namespace RALLEFEN.XmlModel.VALVOBEX
         [XmlArray(ElementName = "ShippingParties")]
         public ManifestSecurityShippingParty[] ShippingParties { get; set; }
 
-        /// <summary>
-        /// Returns true with an empty message for every input, so callers get no real validation
-        /// from this method.
-        /// </summary>
         public bool CheckData(out string errorMsg)
         {
-            errorMsg = string.Empty;
-            return true;
+            return DataValidator.Validate(this, out errorMsg);
         }
     }
 

@@ -27,13 +27,9 @@ namespace RALLEFEN.XmlModel.VALVOBEX.LegacyAmsXmlModel
         [XmlArrayItem(ElementName = "ShippingParty", Type = typeof(ManifestSecurityShippingParty))]
         [XmlArray(ElementName = "ShippingParties")]
         public ManifestSecurityShippingParty[] ShippingParties { get; set; }
-        /// <summary>
-        /// Returns true with an empty message for every input.
-        /// </summary>
         public bool CheckData(out string errorMsg)
         {
-            errorMsg = string.Empty;
-            return true;
+            return DataValidator.Validate(this, out errorMsg);
         }
     }
     [Serializable]

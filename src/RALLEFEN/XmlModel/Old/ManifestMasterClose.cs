@@ -23,8 +23,7 @@ namespace RALLEFEN.XmlModel.Old
 
         public bool CheckData(out string errorMsg)
         {
-            errorMsg = string.Empty;
-            return true;
+            return DataValidator.Validate(this, out errorMsg);
         }
 
         #endregion
