@@ -72,6 +72,7 @@ namespace RALLEFEN.XmlModel.VALVOBEX
         /// always emit a value, including 0.
         /// </summary>
         public int? HouseCount { get; set; }
+        public bool ShouldSerializeHouseCount() => HouseCount.HasValue;
         public string FilingType { get; set; }
         public string ConsolidatorRefCode { get; set; }
 
