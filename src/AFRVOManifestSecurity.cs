@@ -131,7 +131,7 @@ namespace RALLEFEN.XmlModel.VALVOBEX
         /// <summary> 必填 主单号 长度4-35位 验证是否含有不可见字符 </summary>
         [Required]
         [StringLength(maximumLength: 35, MinimumLength = 4)]
-        [RegularExpression(@"[\x1F-\x7F]*", ErrorMessage = "Contains invisible character.")]
+        [RegularExpression(@"[\x20-\x7E]*", ErrorMessage = "Contains invisible character.")]
         public string MasterBillNo { get; set; }
 
         /// <summary> 必填 起运仓库字母码 长度3-4位</summary>
@@ -179,14 +179,14 @@ namespace RALLEFEN.XmlModel.VALVOBEX
 
         /// <summary> 必填 标志唛头 根据实际维护</summary>
         [Required]
-        [StringLength(maximumLength: 450)]
-        [RegularExpression(@"[\x1F-\x7F]*", ErrorMessage = "Contains invisible character.")]
+        [CDATAStringLength(maximumLength: 450)]
+        [RegularExpression(@"[\x20-\x7E]*", ErrorMessage = "Contains invisible character.")]
         public CDATAText Marking { get; set; }
 
         /// <summary> 必填 货名 最大长度450</summary>
         [Required]
-        [StringLength(maximumLength: 450)]
-        [RegularExpression(@"[\x1F-\x7F]*", ErrorMessage = "Contains invisible character.")]
+        [CDATAStringLength(maximumLength: 450)]
+        [RegularExpression(@"[\x20-\x7E]*", ErrorMessage = "Contains invisible character.")]
         public CDATAText Description { get; set; }
 
         /// <summary> 税则号 长度6-10位</summary>
@@ -225,7 +225,7 @@ namespace RALLEFEN.XmlModel.VALVOBEX
         public AFRVOManifestSecurityMasterContainer[] MasterContainers { get; set; }
 
         /// <summary> 备注</summary>
-        [StringLength(maximumLength: 450)]
+        [CDATAStringLength(maximumLength: 450)]
         public CDATAText MasterRemark { get; set; }
         #endregion
     }

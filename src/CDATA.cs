@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations;
 using System.Globalization;
 using System.Xml;
 using System.Xml.Schema;
@@ -61,6 +62,17 @@ namespace RALLEFEN.XmlModel
         /// Returns the text, so that validation attributes reading the value as a string see it.
         /// </summary>
         public override string ToString() => Value;
+    }
+
+    /// <summary>
+    /// StringLength for a CDATAText property: checks the length of its text, where
+    /// StringLengthAttribute itself would cast the CDATAText to string and throw.
+    /// </summary>
+    public class CDATAStringLengthAttribute : StringLengthAttribute
+    {
+        public CDATAStringLengthAttribute(int maximumLength) : base(maximumLength) { }
+
+        public override bool IsValid(object value) => base.IsValid(value is CDATAText text ? text.Value : value);
     }
 
     /// <summary>

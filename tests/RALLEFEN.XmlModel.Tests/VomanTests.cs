@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using RALLEFEN.XmlModel.VALVOBEX;
 using Xunit;
 
@@ -108,6 +110,12 @@ namespace RALLEFEN.XmlModel.Tests
             Assert.Equal("Contains invisible character.", Errors(v => v.Voyage.Masters[0].MasterBillNo = "MBL\u00E90001"));
             Assert.Equal("The Description field is required.", Errors(v => v.Voyage.Masters[0].Description = new CDATAText("")));
             Assert.Equal("The SealNo field is required.", Errors(v => v.Voyage.Masters[1].MasterContainers[1].SealNo = null));
+
+            var master = Master("MBL0001");
+            master.MasterRemark = new CDATAText(new string('R', 500));
+            var results = new List<ValidationResult>();
+            Assert.False(Validator.TryValidateObject(master, new ValidationContext(master), results, true));
+            Assert.Equal("The field MasterRemark must be a string with a maximum length of 450.", Assert.Single(results).ErrorMessage);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace RALLEFEN.XmlModel
             foreach (var property in data.GetType().GetProperties())
             {
                 object value = property.GetValue(data);
-                // StringLength casts its value to string, so a CDATAText is checked by its text.
+                // A CDATAText is checked by its text, so that Required rejects an empty one.
                 object checkedValue = value is CDATAText text ? text.Value : value;
                 var context = new ValidationContext(data) { MemberName = property.Name };
                 Validator.TryValidateValue(checkedValue, context, results,
