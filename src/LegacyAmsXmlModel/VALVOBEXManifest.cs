@@ -14,7 +14,7 @@ namespace RALLEFEN.XmlModel.VALVOBEX.LegacyAmsXmlModel
     /// </summary>
     [Serializable]
     [XmlRoot(IsNullable = false, ElementName = "Manifest")]
-    [System.Xml.Serialization.XmlInclude(typeof(ManifestSecurityShippingParty))]
+    [XmlInclude(typeof(ManifestSecurityShippingParty))]
     public class AmsManifestSecurity
     {
         [Required]
