@@ -350,7 +350,7 @@ namespace RALLEFEN.XmlModel.VALVOBEX
         public int? TotalPackage { get; set; }
         /// <summary>
         /// CDATA decimal wrappers; the 3 in the type name marks the decimal places kept, e.g.
-        /// weight 12.5 goes out as 12.500 if the type formats as its name suggests.
+        /// weight 12.5 goes out as 12.500.
         /// </summary>
         public CDATADecimal3 TotalWeightKg { get; set; }
         public CDATADecimal3 TotalVolumnCBM { get; set; }
